@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LevelManager : MonoBehaviour
+{
+    public int currentMission;
+
+    void Start()
+    {
+        currentMission = PlayerPrefs.GetInt("SelectedLevel");
+    }
+}
