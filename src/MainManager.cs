@@ -17,9 +17,9 @@ public class MainManager : MonoBehaviour
     {
         Admanager.instance.ShowInterstitialAd();
         PlayerPrefs.SetInt("SelectedLevel", selectedNo);
-        StartCoroutine(LoadAysc(2));
+        StartCoroutine(LoadAsync(2));
     }
-    public IEnumerator LoadAysc(int index)
+    public IEnumerator LoadAsync(int index)
     {
         AsyncOperation operation = SceneManager.LoadSceneAsync(index);
         loadScreen.SetActive(true);

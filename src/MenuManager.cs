@@ -25,9 +25,9 @@ public class MenuManager : MonoBehaviour
     public void LoadScene(int index)
     {
         Admanager.instance.ShowInterstitialAd();
-        StartCoroutine(LoadAysc(index));
+        StartCoroutine(LoadAsync(index));
     }
-    public IEnumerator LoadAysc(int index)
+    public IEnumerator LoadAsync(int index)
     {
         AsyncOperation operation = SceneManager.LoadSceneAsync(index);
         loadScreen.SetActive(true);
